@@ -105,7 +105,7 @@ namespace SkinControl
             if (upload != null && !upload.HasFile)
                 return;
             string old = (string)settings.Element(name);
-            if (!string.IsNullOrEmpty(old))
+            if (old != null)
                 File.Delete(Server.MapPath(old));
             string url = null;
             if (upload != null)
