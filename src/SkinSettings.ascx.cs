@@ -94,8 +94,9 @@ namespace SkinControl
 
         private void WriteSettings(XElement settings)
         {
-            Directory.CreateDirectory(Server.MapPath("~/App_Data"));
-            settings.Save(Server.MapPath(SettingsFile));
+            string path = Server.MapPath(SettingsFile);
+            Directory.CreateDirectory(Path.GetDirectoryName(path));
+            settings.Save(path);
             ShowSaved(settings);
         }
 
