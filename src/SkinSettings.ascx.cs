@@ -12,6 +12,7 @@ namespace SkinControl
     {
         private const string SettingsFile = "~/App_Data/skin.xml";
         private const string LogoFolder = "~/Logos/";
+        private static readonly string[] ImageExtensions = { ".png", ".jpg", ".jpeg", ".gif", ".bmp", ".ico", ".webp" };
 
         public bool ShowMobileColorScheme
         {
@@ -100,10 +101,11 @@ namespace SkinControl
             ShowSaved(settings);
         }
 
-        // Replaces the logo stored under name by the file chosen in upload, if any; a null upload removes it.
+        // Replaces the logo stored under name by the image chosen in upload, if any; a null upload removes it.
         private void SaveLogo(XElement settings, string name, FileUpload upload)
         {
-            if (upload != null && !upload.HasFile)
+            if (upload != null && (!upload.HasFile
+                || Array.IndexOf(ImageExtensions, Path.GetExtension(upload.FileName).ToLowerInvariant()) < 0))
                 return;
             string old = (string)settings.Element(name);
             if (old != null)

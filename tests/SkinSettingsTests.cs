@@ -41,9 +41,9 @@ namespace SkinControl.Tests
         private static readonly byte[] Png = { 137, 80, 78, 71, 13, 10, 26, 10, 1, 2, 3 };
 
         // GETs Default.aspx, or posts page's form back as a browser does: its inputs with the values given by control ID,
-        // the button clicked and the files chosen.
+        // the button clicked and the files chosen, named fileName or else after their control.
         private static async Task<string> Load(string page = null, string button = "btnSave",
-            Dictionary<string, string> values = null, params (string Id, byte[] Bytes)[] files)
+            Dictionary<string, string> values = null, string fileName = null, params (string Id, byte[] Bytes)[] files)
         {
             if (page == null)
                 return await Host.Client.GetStringAsync("Default.aspx");
@@ -54,7 +54,7 @@ namespace SkinControl.Tests
                 string type = Attribute("type"), name = Attribute("name"), id = name.Split('$').Last();
                 var file = files.FirstOrDefault(f => f.Id == id);
                 if (file.Bytes != null)
-                    form.Add(new ByteArrayContent(file.Bytes), name, id + ".png");
+                    form.Add(new ByteArrayContent(file.Bytes), name, fileName ?? id + ".png");
                 else if (type != "file" && (type != "submit" || id == button))
                     form.Add(new StringContent(values?.GetValueOrDefault(id) ?? Attribute("value")), name);
             }
@@ -109,10 +109,11 @@ namespace SkinControl.Tests
         }
 
         [Fact]
-        public async Task SavingWithNoFile_KeepsTheLogo()
+        public async Task SavingWithNoImage_KeepsTheLogo()
         {
             await Load(await Load(), files: ("fileLogo", Png));
             await Load(await Load());
+            await Load(await Load(), fileName: "notes.aspx", files: ("fileLogo", Png));
             string page = await Load();
             Assert.Contains("id=\"skin_spanLogo\"", page);
             Assert.Equal(Png, await Host.Client.GetByteArrayAsync(Src(page, "logoPreviewThumb")));
