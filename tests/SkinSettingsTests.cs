@@ -25,7 +25,7 @@ namespace SkinControl.Tests
                 if (Directory.Exists(Path.Combine(root, saved)))
                     Directory.Delete(Path.Combine(root, saved), true);
             var info = new ProcessStartInfo("bash", Path.Combine(root, "start.sh"));
-            info.Environment["PORT"] = "18080";
+            info.Environment["PORT"] = Client.BaseAddress.Port.ToString();
             start = Process.Start(info);
             for (int i = 0; i < 120; i++, Thread.Sleep(1000))
                 try { Client.GetStringAsync("Default.aspx").Wait(); return; }
